@@ -1,0 +1,20 @@
+using System;
+using System.Windows.Forms;
+
+namespace AnimationEditor
+{
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            // Visual styles must be set before the first form is created.
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new AnimationEditor());
+        }
+    }
+}
