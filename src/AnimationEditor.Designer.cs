@@ -218,6 +218,7 @@ namespace AnimationEditor
 
         private XAnimation animation = new XAnimation();
         public CmsData cms_data = new CmsData();
+        public XStripMenuData smData = new XStripMenuData();
 
 
     }

@@ -24,6 +24,7 @@ namespace AnimationEditor
             myGLView.Visible = true;
           
             myGLView.top_form = this;
+            myGLView.topForm = this;
             this.panel1.Controls.Add(myGLView);
             this.ResumeLayout(false);
             // Seeds XGData with the panel size right away, since Resize does not fire for the

@@ -5,8 +5,11 @@ using System.Collections;
 namespace AnimationEditor
 {
     [XmlRoot("Projects")]
-    class AnimationEditorProject
+    public class AnimationEditorProject
     {
+        public AnimationEditorProject()
+        {
+        }
         public AnimationEditorProject(string name)
         {
             this.name = name;

@@ -26,8 +26,9 @@ namespace AnimationEditor
             //设置之前有的是normal状态。设置所有的mdichild是normal状态，因为使用maximum状态，menu会被隐藏最后一个
             setUnActiveFormNormal();
 
-            Form childForm = new Form1();
-            // Keyed by Text; Hashtable.Add throws if that Text is already registered.
+            Form childForm = new AnimationEditor();
+            // Keyed by Text, so each editor is numbered before it is registered.
+            childForm.Text += childForms.Count + 1;
             childForms.Add(childForm.Text,childForm);
             childForm.MdiParent = this;
             childForm.Show();

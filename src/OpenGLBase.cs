@@ -17,15 +17,15 @@ namespace AnimationEditor
         private Timer Timer_GLupdate = new System.Windows.Forms.Timer();
         //------------------------------------------------
         private XBoneAnimation boneAnimation;
-        LuaInterface.Lua luaVm = null;
+        NLua.Lua luaVm = null;
         /// <summary>
         /// Both form references are kept. XFrame only uses top_form, cast to AnimationEditor.
         /// </summary>
-        public Form1 topForm;
+        public AnimationEditor topForm;
         public Form top_form;
-        private LuaInterface.LuaFunction fun_draw = null;
-        private LuaInterface.LuaFunction fun_init = null;
-        private LuaInterface.LuaFunction fun_keyDown = null;
+        private NLua.LuaFunction fun_draw = null;
+        private NLua.LuaFunction fun_init = null;
+        private NLua.LuaFunction fun_keyDown = null;
         public IOpenglDisplay displayer = null;
         // for operate
         public IXEvent xevent = null;
@@ -33,8 +33,7 @@ namespace AnimationEditor
         //-------------------------------------------------
         public void draw()
         {
-            // fun_draw and fun_keyDown stay null unless a script sets them, so calling them before
-            // that throws.
+            // fun_draw stays null unless a script sets it, so calling it before that throws.
             fun_draw.Call();
         }
         //-------------------------------------------------
@@ -47,9 +46,9 @@ namespace AnimationEditor
         private void OpenGLBase_KeyDown(object sender, KeyEventArgs e)
         {
             int key = (int)e.KeyCode;
-            // The key code is passed to the script as an int; every key press in the view calls
-            // into the script.
-            fun_keyDown.Call(key);
+            // The key code is passed to the script as an int, once a script has set fun_keyDown.
+            if (fun_keyDown != null)
+                fun_keyDown.Call(key);
         }
 
         protected override void OnSizeChanged(EventArgs e)
@@ -310,9 +309,9 @@ namespace AnimationEditor
 
             CsGL.OpenGL.GL.glTexParameteri(CsGL.OpenGL.OpenGL.GL_TEXTURE_2D, CsGL.OpenGL.OpenGL.GL_TEXTURE_WRAP_S, CsGL.OpenGL.OpenGL.GL_CLAMP_TO_EDGE);    //控制纹理坐标S  超过1的部分 不重复  边缘
             CsGL.OpenGL.GL.glTexParameteri(CsGL.OpenGL.OpenGL.GL_TEXTURE_2D, CsGL.OpenGL.OpenGL.GL_TEXTURE_WRAP_T, CsGL.OpenGL.OpenGL.GL_CLAMP_TO_EDGE);    //控制纹理坐标T
-            // The GDI+ buffer is uploaded with the GL_RGBA format, so the upload happens before
+            // The GDI+ buffer holds B, G, R, A bytes, so it is uploaded as GL_BGRA, before
             // UnlockBits releases the pointer.
-            CsGL.OpenGL.GL.glTexImage2D(CsGL.OpenGL.OpenGL.GL_TEXTURE_2D, 0, CsGL.OpenGL.OpenGL.GL_RGBA, bmp1.Width, bmp1.Height, 0, CsGL.OpenGL.OpenGL.GL_RGBA, CsGL.OpenGL.OpenGL.GL_UNSIGNED_BYTE, bmpdata.Scan0);
+            CsGL.OpenGL.GL.glTexImage2D(CsGL.OpenGL.OpenGL.GL_TEXTURE_2D, 0, CsGL.OpenGL.OpenGL.GL_RGBA, bmp1.Width, bmp1.Height, 0, CsGL.OpenGL.OpenGL.GL_BGRA, CsGL.OpenGL.OpenGL.GL_UNSIGNED_BYTE, bmpdata.Scan0);
             bmp1.UnlockBits(bmpdata);
 
             return (int)texArray[0];

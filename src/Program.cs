@@ -14,7 +14,7 @@ namespace AnimationEditor
             // Visual styles must be set before the first form is created.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new AnimationEditor());
+            Application.Run(new MDI());
         }
     }
 }

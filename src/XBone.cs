@@ -286,13 +286,13 @@ namespace AnimationEditor
             {
                 // Right click only opens the menu and returns, so it never starts a rotate or
                 // move.
-                topView.topForm.showToolStripMenu(topView, e.X + (int)x, XGData.screen_height - (e.Y + (int)y));
+                topView.topForm.show_cms_view(topView, e.X + (int)x, XGData.screen_height - (e.Y + (int)y));
                 //将选择传递到菜单里面的数据
                 topView.topForm.smData.bone = this;
                 return;
             }
 
-            switch (topView.topForm.getOptation())
+            switch (topView.topForm.getCruOperation())
             {
                 case optation.roatation:
                     opRoate = true;
@@ -305,7 +305,7 @@ namespace AnimationEditor
         }
         protected virtual void MXBone_MouseUp(object sender, MouseEventArgs e)
         {
-            switch (topView.topForm.getOptation())
+            switch (topView.topForm.getCruOperation())
             {
                 case optation.roatation:
                     opRoate = false;
@@ -318,7 +318,7 @@ namespace AnimationEditor
         }
         protected virtual void MXBone_MouseMove(object sender, MouseEventArgs e)
         {
-            switch (topView.topForm.getOptation())
+            switch (topView.topForm.getCruOperation())
             {
                 case optation.roatation:
                     opt_roatation(e);

@@ -103,13 +103,13 @@ namespace AnimationEditor
 
 
         /// <summary>
-        /// Angle in degrees from the joint to the mouse; when rota_x is zero the angle is left
-        /// unchanged, avoiding a divide by zero.
+        /// Angle in degrees from the joint where the module stands (dest plus joint) to the mouse;
+        /// when rota_x is zero the angle is left unchanged, avoiding a divide by zero.
         /// </summary>
         private void opt_roatation(MouseEventArgs e)
         {
-            float rota_x = e.X - jonitX;
-            float rota_y = e.Y - jonitY;
+            float rota_x = e.X - (dest.x + jonitX);
+            float rota_y = e.Y - (dest.y + jonitY);
             if (rota_x > 0)
             {
                 rotation = 180 * (float)Math.Atan(rota_y / rota_x) / 3.1415926f;
