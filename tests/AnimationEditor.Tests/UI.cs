@@ -37,16 +37,7 @@ namespace AnimationEditor.Tests
 
         public static void Call(object o, string name, params object[] args)
         {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                MethodInfo m = t.GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (m != null)
-                {
-                    m.Invoke(o, args);
-                    return;
-                }
-            }
-            throw new MissingMethodException(name);
+            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
         }
 
         /// <summary>
