@@ -106,9 +106,11 @@ namespace AnimationEditor
                 if(!ret)
                 {
                     MessageBox.Show("Name exist!");
+                    si.Dispose();
                     return;
                 }
             }
+            si.Dispose();
             update_lb_action();
             // Selecting the last item raises SelectedIndexChanged, which rebuilds the frame list.
             // With an empty list this sets -1.
@@ -118,8 +120,9 @@ namespace AnimationEditor
         private void 添加frameToolStripMenuItem_Click(object sender, EventArgs e)
         {
             string str_action = lb_action.SelectedItem as string;
-            // Needs a selected action; the menu can open on an empty list and then this lookup
-            // throws.
+            // The menu can open with no action selected; then there is nothing to add a frame to.
+            if (str_action == null)
+                return;
             XAction action = animation.actions[str_action];
             StringInput si = new StringInput();
             si.ShowDialog(this);
@@ -131,9 +134,11 @@ namespace AnimationEditor
                 if (!ret)
                 {
                     MessageBox.Show("Name exist!");
+                    si.Dispose();
                     return;
                 }
             }
+            si.Dispose();
             update_lb_frame();
             // Raises lb_frame_SelectedIndexChanged, which calls update_view for the new frame.
             lb_frame.SelectedIndex = lb_frame.Items.Count - 1;
@@ -143,8 +148,8 @@ namespace AnimationEditor
         private void lb_action_SelectedIndexChanged(object sender, EventArgs e)
         {
             update_lb_frame();
-            // Clears the frame selection after the refill. A -1 index still raises
-            // SelectedIndexChanged and so reaches update_view.
+            // The refill has already dropped the frame selection, so this -1 raises no
+            // SelectedIndexChanged and update_view is not reached.
             lb_frame.SelectedIndex = -1;
 
         }
@@ -182,6 +187,7 @@ namespace AnimationEditor
 
 
                 }
+                id.Dispose();
             }
             
 

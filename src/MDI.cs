@@ -25,6 +25,9 @@ namespace AnimationEditor
         {
             //设置之前有的是normal状态。设置所有的mdichild是normal状态，因为使用maximum状态，menu会被隐藏最后一个
             setUnActiveFormNormal();
+            // Editors hang under the project's root node, so none opens before a project exists.
+            if (project == null)
+                return;
 
             Form childForm = new AnimationEditor();
             // Keyed by Text, so each editor is numbered before it is registered.
@@ -35,8 +38,7 @@ namespace AnimationEditor
             TreeNode node = new TreeNode();
             node.Tag = childForm;
             node.Text = childForm.Text;
-            // Needs the project root node that the project "new" handler creates. Without it
-            // Nodes[0] throws after the form is already shown and registered.
+            // The project root node that the project "new" handler creates.
             tv_project.Nodes[0].Nodes.Add(node);            
         }
 
@@ -103,6 +105,7 @@ namespace AnimationEditor
                     tv_project.Nodes.Add(name);
 
                 }
+                sinput.Dispose();
 
             }
 

@@ -53,6 +53,7 @@ namespace AnimationEditor
 
         protected override void OnSizeChanged(EventArgs e)
         {
+            base.OnSizeChanged(e);
             // Resets the projection so the view maps to a unit square from 0 to 1 on both axes,
             // whatever the control's pixel size.
             CsGL.OpenGL.OpenGL.glViewport(0, 0, Bounds.Width, Bounds.Height);
@@ -256,18 +257,17 @@ namespace AnimationEditor
 
 
         /// <summary>
-        /// Loads the whole bitmap only to read its size, and the bitmap is never disposed.
+        /// Loads the whole bitmap only to read its size.
         /// </summary>
         public int getImageWdith(string fileName)
         {
-            System.Drawing.Bitmap btm = new System.Drawing.Bitmap(fileName);
-
-            return btm.Width;
+            using (System.Drawing.Bitmap btm = new System.Drawing.Bitmap(fileName))
+                return btm.Width;
         }
         public int getImageHeight(string fileName)
         {
-            System.Drawing.Bitmap btm = new System.Drawing.Bitmap(fileName);
-            return btm.Height;
+            using (System.Drawing.Bitmap btm = new System.Drawing.Bitmap(fileName))
+                return btm.Height;
         }
         public void glTranslatef(float x, float y, float z)
         {
@@ -313,6 +313,7 @@ namespace AnimationEditor
             // UnlockBits releases the pointer.
             CsGL.OpenGL.GL.glTexImage2D(CsGL.OpenGL.OpenGL.GL_TEXTURE_2D, 0, CsGL.OpenGL.OpenGL.GL_RGBA, bmp1.Width, bmp1.Height, 0, CsGL.OpenGL.OpenGL.GL_BGRA, CsGL.OpenGL.OpenGL.GL_UNSIGNED_BYTE, bmpdata.Scan0);
             bmp1.UnlockBits(bmpdata);
+            bmp1.Dispose();
 
             return (int)texArray[0];
         }

@@ -150,9 +150,9 @@ namespace AnimationEditor
             if (opRoate)
             {
                 //画个十字
-                OpenglHelp.drawCross(getXInParentTopestView()+jonitX, jointY+getYInParentTopestView(), 120);
+                OpenglHelp.drawCross(x+jonitX, jointY+y, 120);
                 //旋转的话，跟随着当前骨骼
-                OpenglHelp.drawLine(getXInParentTopestView() + jonitX, jointY + getYInParentTopestView(),getXInParentTopestView()+jonitX+100*(float)Math.Cos(rotation/180f*Math.PI), getYInParentTopestView()+jointY+100*(float)Math.Sin(rotation/180f*Math.PI));
+                OpenglHelp.drawLine(x + jonitX, jointY + y,x+jonitX+100*(float)Math.Cos(rotation/180f*Math.PI), y+jointY+100*(float)Math.Sin(rotation/180f*Math.PI));
             }
             // Push/pop keeps this bone's transform for its children and undoes it for its
             // siblings.
@@ -286,7 +286,7 @@ namespace AnimationEditor
             {
                 // Right click only opens the menu and returns, so it never starts a rotate or
                 // move.
-                topView.topForm.show_cms_view(topView, e.X + (int)x, XGData.screen_height - (e.Y + (int)y));
+                topView.topForm.show_cms_view(topView, e.X + getXInParentTopestView(), XGData.screen_height - (e.Y + getYInParentTopestView()));
                 //将选择传递到菜单里面的数据
                 topView.topForm.smData.bone = this;
                 return;

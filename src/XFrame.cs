@@ -43,13 +43,15 @@ namespace AnimationEditor
         {
             bool b = false;
             XPoint p = new XPoint(e.X, e.Y);
-            for (int i = 0; i < moudles.Count;i++ )
+            for (int i = moudles.Count - 1; i >= 0; i-- )
             {
-                // Every module under the point gets the down event, not only the topmost one.
+                // Only the topmost module under the point, the last one in the list, gets the
+                // down event.
                 if (CommonHelp.IsPointInRect(p, (moudles[i] as XModule).dest,(moudles[i] as XModule).width,(moudles[i] as XModule).height))
                 {
                     (moudles[i] as XModule).OnMouseDown(this, e);
                     b = true;
+                    break;
                 }
             }
             // A right click on empty space opens the Add Module menu and remembers this frame and

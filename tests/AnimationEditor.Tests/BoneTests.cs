@@ -65,7 +65,9 @@ namespace AnimationEditor.Tests
 
             // Right press: the view menu opens and the bone is handed to it.
             animation.OnMouseDown(view, new MouseEventArgs(MouseButtons.Right, 1, 85, 55, 0));
-            Assert.True(UI.Get<ContextMenuStrip>(editor, "cms_view").Visible);
+            ContextMenuStrip menu = UI.Get<ContextMenuStrip>(editor, "cms_view");
+            Assert.True(menu.Visible);
+            Assert.Equal(view.PointToScreen(new Point(85, XGData.screen_height - 55)), menu.Location);
             Assert.Same(right, editor.smData.bone);
             mdi.Close();
         }

@@ -46,6 +46,7 @@ namespace AnimationEditor.Tests
         public void AddFrame_ListsItInItsOwnAction_AndShowsIt()
         {
             XAnimation animation = UI.Get<XAnimation>(editor, "animation");
+            UI.Click(editor, "添加frameToolStripMenuItem");
             foreach (string action in new[] { "walk", "run" })
             {
                 UI.Click(editor, "添加ActionToolStripMenuItem", UI.Type(action));

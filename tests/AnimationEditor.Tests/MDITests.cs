@@ -47,12 +47,14 @@ namespace AnimationEditor.Tests
         }
 
         [Fact]
-        public void NewProject_CancelMakesNone_AndASecondOneIsRefused()
+        public void NewProject_CancelMakesNone_NoEditorOpensWithout_AndASecondOneIsRefused()
         {
             using (MDI mdi = new MDI())
             {
                 mdi.Show();
                 TreeView tree = UI.Get<TreeView>(mdi, "tv_project");
+                UI.Click(mdi, "newToolStripMenuItem");
+                Assert.Empty(mdi.MdiChildren);
                 UI.Click(mdi, "newToolStripMenuItem1", UI.Cancel);
                 Assert.Empty(tree.Nodes);
 

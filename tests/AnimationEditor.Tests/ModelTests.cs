@@ -66,7 +66,7 @@ namespace AnimationEditor.Tests
         }
 
         [Fact]
-        public void Frame_RoutesThePressToEveryModuleUnderIt_AndTheDragToTheOneThatTookIt()
+        public void Frame_RoutesThePressAndTheDragToTheTopModuleUnderIt()
         {
             MDI mdi;
             AnimationEditor editor = UI.Editor(out mdi);
@@ -84,7 +84,7 @@ namespace AnimationEditor.Tests
             UI.Get<RadioButton>(editor, "rb_roate").Checked = true;
 
             frame.OnMouseDown(view, new MouseEventArgs(MouseButtons.Left, 1, 15, 5, 0));
-            Assert.True(under.opRoate);
+            Assert.False(under.opRoate);
             Assert.True(top.opRoate);
             Assert.False(apart.opRoate);
             Assert.Same(top, XFrame.curentEventModule);
