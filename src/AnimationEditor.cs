@@ -23,7 +23,6 @@ namespace AnimationEditor
             myGLView.Name = "OpenGLView1";
             myGLView.Visible = true;
           
-            myGLView.top_form = this;
             myGLView.topForm = this;
             this.panel1.Controls.Add(myGLView);
             this.ResumeLayout(false);

@@ -18,11 +18,7 @@ namespace AnimationEditor
         //------------------------------------------------
         private XBoneAnimation boneAnimation;
         NLua.Lua luaVm = null;
-        /// <summary>
-        /// Both form references are kept. XFrame only uses top_form, cast to AnimationEditor.
-        /// </summary>
         public AnimationEditor topForm;
-        public Form top_form;
         private NLua.LuaFunction fun_draw = null;
         private NLua.LuaFunction fun_init = null;
         private NLua.LuaFunction fun_keyDown = null;

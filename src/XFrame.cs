@@ -60,10 +60,10 @@ namespace AnimationEditor
             {
                 if (e.Button == MouseButtons.Right)
                 {
-                    (ogb.top_form as AnimationEditor).show_cms_view(ogb,e.X,XGData.screen_height-e.Y);
-                    (ogb.top_form as AnimationEditor).cms_data.frame = this;
-                    (ogb.top_form as AnimationEditor).cms_data.x = e.X;
-                    (ogb.top_form as AnimationEditor).cms_data.y = (XGData.screen_height-e.Y);
+                    ogb.topForm.show_cms_view(ogb,e.X,XGData.screen_height-e.Y);
+                    ogb.topForm.cms_data.frame = this;
+                    ogb.topForm.cms_data.x = e.X;
+                    ogb.topForm.cms_data.y = (XGData.screen_height-e.Y);
                 }
             }
             // Always reports the event as handled.

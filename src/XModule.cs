@@ -55,7 +55,7 @@ namespace AnimationEditor
         {
             // Claims mouse routing for this part until OnMouseUp clears it.
             XFrame.curentEventModule = this;
-            switch ((ogb.top_form as AnimationEditor).getCruOperation())
+            switch (ogb.topForm.getCruOperation())
             {
                 case optation.roatation:
                     opRoate = true;
@@ -85,7 +85,7 @@ namespace AnimationEditor
 
         public void OnMouseMove(object sender, MouseEventArgs e)
         {
-            switch ((ogb.top_form as AnimationEditor).getCruOperation())
+            switch (ogb.topForm.getCruOperation())
             {
                 case optation.roatation:
                     opt_roatation(e);
