@@ -112,11 +112,11 @@ namespace AnimationEditor
             float rota_y = e.Y - (dest.y + jonitY);
             if (rota_x > 0)
             {
-                rotation = 180 * (float)Math.Atan(rota_y / rota_x) / 3.1415926f;
+                rotation = 180 * (float)Math.Atan(rota_y / rota_x) / (float)Math.PI;
             }
             else if (rota_x < 0)
             {
-                rotation = 180 * (float)Math.Atan(rota_y / -rota_x) / 3.1415926f;
+                rotation = 180 * (float)Math.Atan(rota_y / -rota_x) / (float)Math.PI;
                 // Mirrors the left half, e.g. mouse at (-10, 10) from the joint gives 45, then
                 // 135.
                 rotation = 180 - rotation;
