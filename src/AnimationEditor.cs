@@ -80,9 +80,7 @@ namespace AnimationEditor
         {
             string str_action = lb_action.SelectedItem as string;
             XAction action = animation.actions[str_action];
-            // The same local is reused, now holding the frame name.
-            str_action = lb_frame.SelectedItem as string;
-            XFrame frame = action.frames[str_action];
+            XFrame frame = action.frames[lb_frame.SelectedItem as string];
 
             //
             myGLView.xevent = frame;
