@@ -119,7 +119,7 @@ namespace AnimationEditor
             this.添加ModuleToolStripMenuItem});
             this.cms_view.Name = "cms_view";
             this.cms_view.Size = new System.Drawing.Size(140, 26);
-            this.cms_view.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip3_Opening);
+            this.cms_view.Opening += new System.ComponentModel.CancelEventHandler(this.cms_view_Opening);
             // 
             // 添加ActionToolStripMenuItem
             // 

@@ -37,7 +37,7 @@ namespace AnimationEditor
             XGData.screen_height = this.panel1.Size.Height;
         }
 
-        private void contextMenuStrip3_Opening(object sender, CancelEventArgs e)
+        private void cms_view_Opening(object sender, CancelEventArgs e)
         {
 
         }

@@ -45,7 +45,7 @@ namespace AnimationEditor
             this.tv_project.Name = "tv_project";
             this.tv_project.Size = new System.Drawing.Size(144, 455);
             this.tv_project.TabIndex = 2;
-            this.tv_project.MouseDown += new System.Windows.Forms.MouseEventHandler(this.treeView1_MouseDown);
+            this.tv_project.MouseDown += new System.Windows.Forms.MouseEventHandler(this.tv_project_MouseDown);
             // 
             // menuStrip1
             // 

@@ -42,7 +42,7 @@ namespace AnimationEditor
             tv_project.Nodes[0].Nodes.Add(node);            
         }
 
-        private void treeView1_MouseDown(object sender, MouseEventArgs e)
+        private void tv_project_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
             {
